@@ -205,10 +205,56 @@ namespace Android.Gms.Wallet {
 			}
 
 			static IntPtr id_setCart_Lcom_google_android_gms_wallet_Cart_;
+			[global::Android.Runtime.RegisterAttribute ("setCart", "(Lcom/google/android/gms/wallet/Cart;)Lcom/google/android/gms/wallet/FullWalletRequest$Builder;", "")]
+
+			public unsafe global::Android.Gms.Wallet.FullWalletRequest.Builder SetCart (global::Android.Gms.Wallet.Cart cart)
+			{
+				if (id_setCart_Lcom_google_android_gms_wallet_Cart_ == IntPtr.Zero)
+					id_setCart_Lcom_google_android_gms_wallet_Cart_ = JNIEnv.GetMethodID (class_ref, "setCart", "(Lcom/google/android/gms/wallet/Cart;)Lcom/google/android/gms/wallet/FullWalletRequest$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (cart);
+					// Java returns this same builder, so the existing wrapper is handed back.
+					return global::Java.Lang.Object.GetObject<global::Android.Gms.Wallet.FullWalletRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setCart_Lcom_google_android_gms_wallet_Cart_, __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
 
 			static IntPtr id_setGoogleTransactionId_Ljava_lang_String_;
+			[global::Android.Runtime.RegisterAttribute ("setGoogleTransactionId", "(Ljava/lang/String;)Lcom/google/android/gms/wallet/FullWalletRequest$Builder;", "")]
+
+			public unsafe global::Android.Gms.Wallet.FullWalletRequest.Builder SetGoogleTransactionId (string googleTransactionId)
+			{
+				if (id_setGoogleTransactionId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setGoogleTransactionId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setGoogleTransactionId", "(Ljava/lang/String;)Lcom/google/android/gms/wallet/FullWalletRequest$Builder;");
+				IntPtr native_googleTransactionId = JNIEnv.NewString (googleTransactionId);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_googleTransactionId);
+					// Java returns this same builder, so the existing wrapper is handed back.
+					return global::Java.Lang.Object.GetObject<global::Android.Gms.Wallet.FullWalletRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setGoogleTransactionId_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_googleTransactionId);
+				}
+			}
 
 			static IntPtr id_setMerchantTransactionId_Ljava_lang_String_;
+			[global::Android.Runtime.RegisterAttribute ("setMerchantTransactionId", "(Ljava/lang/String;)Lcom/google/android/gms/wallet/FullWalletRequest$Builder;", "")]
+
+			public unsafe global::Android.Gms.Wallet.FullWalletRequest.Builder SetMerchantTransactionId (string merchantTransactionId)
+			{
+				if (id_setMerchantTransactionId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setMerchantTransactionId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMerchantTransactionId", "(Ljava/lang/String;)Lcom/google/android/gms/wallet/FullWalletRequest$Builder;");
+				IntPtr native_merchantTransactionId = JNIEnv.NewString (merchantTransactionId);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_merchantTransactionId);
+					// Java returns this same builder, so the existing wrapper is handed back.
+					return global::Java.Lang.Object.GetObject<global::Android.Gms.Wallet.FullWalletRequest.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setMerchantTransactionId_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_merchantTransactionId);
+				}
+			}
 		}
 
 	}

@@ -397,6 +397,23 @@ namespace Android.Gms.Wallet.Fragment
 		}
 
 		/// <summary>
+		/// Hands the listener's Java object to the fragment; null is passed as a null handle, which
+		/// takes the listener away.
+		/// </summary>
+		[Android.Runtime.Register ("setOnStateChangedListener", "(Lcom/google/android/gms/wallet/fragment/SupportWalletFragment$OnStateChangedListener;)V", "")]
+		public unsafe void SetOnStateChangedListener (IOnStateChangedListener listener)
+		{
+			if (id_setOnStateChangedListener_Lcom_google_android_gms_wallet_fragment_SupportWalletFragment_OnStateChangedListener_ == IntPtr.Zero)
+				id_setOnStateChangedListener_Lcom_google_android_gms_wallet_fragment_SupportWalletFragment_OnStateChangedListener_ = JNIEnv.GetMethodID (class_ref, "setOnStateChangedListener", "(Lcom/google/android/gms/wallet/fragment/SupportWalletFragment$OnStateChangedListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (listener);
+				JNIEnv.CallVoidMethod (Handle, id_setOnStateChangedListener_Lcom_google_android_gms_wallet_fragment_SupportWalletFragment_OnStateChangedListener_, __args);
+			} finally {
+			}
+		}
+
+		/// <summary>
 		/// Holds the implementor registered through SetOnStateChangedListener as a WeakReference.
 		/// EventHelper reads it to decide whether to reuse that implementor or create a new one.
 		/// </summary>
@@ -702,6 +719,23 @@ namespace Android.Gms.Wallet.Fragment
 					return JNIEnv.CallIntMethod (Handle, id_getState);
 				} finally {
 				}
+			}
+		}
+
+		/// <summary>
+		/// Hands the listener's Java object to the fragment; null is passed as a null handle, which
+		/// takes the listener away.
+		/// </summary>
+		[Android.Runtime.Register ("setOnStateChangedListener", "(Lcom/google/android/gms/wallet/fragment/WalletFragment$OnStateChangedListener;)V", "")]
+		public unsafe void SetOnStateChangedListener (IOnStateChangedListener listener)
+		{
+			if (id_setOnStateChangedListener_Lcom_google_android_gms_wallet_fragment_WalletFragment_OnStateChangedListener_ == IntPtr.Zero)
+				id_setOnStateChangedListener_Lcom_google_android_gms_wallet_fragment_WalletFragment_OnStateChangedListener_ = JNIEnv.GetMethodID (class_ref, "setOnStateChangedListener", "(Lcom/google/android/gms/wallet/fragment/WalletFragment$OnStateChangedListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (listener);
+				JNIEnv.CallVoidMethod (Handle, id_setOnStateChangedListener_Lcom_google_android_gms_wallet_fragment_WalletFragment_OnStateChangedListener_, __args);
+			} finally {
 			}
 		}
 
