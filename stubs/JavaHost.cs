@@ -167,7 +167,7 @@ namespace Stubs {
 		static JavaMethodBody Native (string connector)
 		{
 			int colon = connector.IndexOf (':');
-			var declaring = Type.GetType (connector.Substring (colon + 1), true);
+			var declaring = Type.GetType (connector.Substring (colon + 1).Replace ('/', '+'), true);
 			var getter = declaring.GetMethod (connector.Substring (0, colon), BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
 			Delegate handler = null;
 			return (self, args) => {
