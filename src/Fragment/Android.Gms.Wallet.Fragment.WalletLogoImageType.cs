@@ -44,10 +44,10 @@ namespace Android.Gms.Wallet.Fragment {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.android.gms.wallet.fragment']/class[@name='WalletLogoImageType']/field[@name='CLASSIC']"
 		[global::Android.Runtime.RegisterAttribute ("CLASSIC")]
 		[global::System.ObsoleteAttribute (@"deprecated")]
-		public const int Classic = (int) 1;
+		public const int Classic = 1;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.google.android.gms.wallet.fragment']/class[@name='WalletLogoImageType']/field[@name='MONOCHROME']"
 		[global::Android.Runtime.RegisterAttribute ("MONOCHROME")]
 		[global::System.ObsoleteAttribute (@"deprecated")]
-		public const int Monochrome = (int) 2;
+		public const int Monochrome = 2;
 	}
 }
