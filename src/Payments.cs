@@ -195,8 +195,7 @@ namespace Android.Gms.Wallet {
 			global::Android.Gms.Common.Apis.GoogleApiClient googleApiClient = global::Java.Lang.Object.GetObject<global::Android.Gms.Common.Apis.GoogleApiClient> (native_googleApiClient, JniHandleOwnership.DoNotTransfer);
 			// The managed result is converted to a new local JNI reference; Java receives that
 			// reference as the method's return value and owns it from then on.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.IsReadyToPay (googleApiClient));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.IsReadyToPay (googleApiClient));
 		}
 #pragma warning restore 0169
 
